@@ -3,6 +3,11 @@ using UnityEngine;
 [System.Serializable]
 public partial class SmoothFollow : MonoBehaviour
 {
+	public Transform target;
+	public float distance, height, heightDamping, rotationDamping, x, y;
+	public int yMinLimit, yMaxLimit;
+	public Vector3 starpostion, offset, targetPos;
+
 	public SmoothFollow()
 	{
 		distance = 10f;
