@@ -6,7 +6,7 @@ public partial class SmoothFollow : MonoBehaviour
 	public Transform target;
 	public float distance, height, heightDamping, rotationDamping, x, y;
 	public int yMinLimit, yMaxLimit;
-	public Vector3 starpostion, offset, targetPos;
+	public Vector3 startPosition, offset, targetPos;
 
 	public SmoothFollow()
 	{
@@ -24,11 +24,11 @@ public partial class SmoothFollow : MonoBehaviour
 			
 			if (!(Input.mousePosition.y >= Screen.height - 400)) {
 				if (Input.GetMouseButtonDown(0)) {
-					starpostion = Input.mousePosition;
+					startPosition = Input.mousePosition;
 				}
 				
 				if (Input.GetMouseButton(0)) {
-					offset = Input.mousePosition - starpostion;
+					offset = Input.mousePosition - startPosition;
 					x += (offset.x * 0.95f);
 					y += (offset.y * 0.95f);
 					y = ClampAngle(y, yMinLimit, yMaxLimit);
@@ -36,7 +36,7 @@ public partial class SmoothFollow : MonoBehaviour
 				
 				// Reset every frame so the next offset is this frame's movement, not the whole
 				// drag since the press.
-				starpostion = Input.mousePosition;
+				startPosition = Input.mousePosition;
 			}
 		} else {
 			if (Input.touchCount > 0) {
@@ -44,17 +44,17 @@ public partial class SmoothFollow : MonoBehaviour
 				Touch touch = Input.GetTouch(0);
 				if (!(Input.GetTouch(0).position.y >= Screen.height - 400)) {
 					if (touch.phase == TouchPhase.Began) {
-						starpostion = Input.GetTouch(0).position;
+						startPosition = Input.GetTouch(0).position;
 					}
 					
 					if (touch.phase == TouchPhase.Moved) {
-						offset = Input.GetTouch(0).position - (Vector2)starpostion;
+						offset = Input.GetTouch(0).position - (Vector2)startPosition;
 						x += (offset.x * 0.95f);
 						y += (offset.y * 0.95f);
 						y = ClampAngle(y, yMinLimit, yMaxLimit);
 					}
 					
-					starpostion = Input.GetTouch(0).position;
+					startPosition = Input.GetTouch(0).position;
 				}
 			}
 		}
