@@ -42,19 +42,19 @@ public partial class SmoothFollow : MonoBehaviour
 			if (Input.touchCount > 0) {
 				
 				Touch touch = Input.GetTouch(0);
-				if (!(Input.GetTouch(0).position.y >= Screen.height - 400)) {
+				if (!(touch.position.y >= Screen.height - 400)) {
 					if (touch.phase == TouchPhase.Began) {
-						startPosition = Input.GetTouch(0).position;
+						startPosition = touch.position;
 					}
 					
 					if (touch.phase == TouchPhase.Moved) {
-						offset = Input.GetTouch(0).position - (Vector2)startPosition;
+						offset = touch.position - (Vector2)startPosition;
 						x += (offset.x * 0.95f);
 						y += (offset.y * 0.95f);
 						y = ClampAngle(y, yMinLimit, yMaxLimit);
 					}
 					
-					startPosition = Input.GetTouch(0).position;
+					startPosition = touch.position;
 				}
 			}
 		}
